@@ -1,3 +1,4 @@
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Image_Converter
@@ -9,6 +10,7 @@ namespace Image_Converter
     {
         public Panel Orig_Panel = new Panel();
         public ProgressBar progressBar1 = new ProgressBar();
+        FlowLayoutPanel buttons = new FlowLayoutPanel();
 
         public Form1()
         {
@@ -16,8 +18,29 @@ namespace Image_Converter
             Orig_Panel.Dock = DockStyle.Fill;
             Orig_Panel.BackgroundImageLayout = ImageLayout.Zoom;
             progressBar1.Dock = DockStyle.Bottom;
+            buttons.Dock = DockStyle.Top;
+            buttons.AutoSize = true;
             Controls.Add(Orig_Panel);
             Controls.Add(progressBar1);
+            Controls.Add(buttons);
+
+            AddButton("Open", Global.FileOpen_ThreadProc);
+        }
+
+        /// <summary>
+        /// Adds a button whose click starts proc on a new STA thread.
+        /// </summary>
+        void AddButton(string text, ThreadStart proc)
+        {
+            Button button = new Button();
+            button.Text = text;
+            button.Click += (sender, e) =>
+            {
+                Thread thread = new Thread(proc);
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+            };
+            buttons.Controls.Add(button);
         }
     }
 }

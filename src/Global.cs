@@ -67,7 +67,7 @@ namespace Image_Converter
         /// </summary>
         public static void FileOpen_ThreadProc()
         {
-            Form1 form = new Form1();
+            Form1 form = (Form1)Application.OpenForms[0];
             OpenFileDialog chooser = new OpenFileDialog();
 
             chooser.Title = "Open Image";
