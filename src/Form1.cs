@@ -25,6 +25,8 @@ namespace Image_Converter
             Controls.Add(buttons);
 
             AddButton("Open", Global.FileOpen_ThreadProc);
+            AddButton("Progress", Global.Thread_Progress);
+            AddButton("Thread Test", Global.ThreadProc);
         }
 
         /// <summary>

@@ -103,7 +103,7 @@ namespace Image_Converter
        
         public static void Thread_Progress()
         {
-            Form1 form = new Form1();
+            Form1 form = (Form1)Application.OpenForms[0];
            
             int i = 0;
             // i++ compares before incrementing, so the loop runs ten times.

@@ -71,4 +71,23 @@ public class GlobalTests
         Assert.Equal(name, Global.OrgImg_FileName);
         Assert.Equal(flag, Global.ImgOpen_Flag);
     }
+
+    [Fact]
+    public void Progress_FillsTheWindowsBar()
+    {
+        Form1 form = Run(Global.Thread_Progress, box => box.Close());
+        Assert.Equal(100, form.progressBar1.Value);
+    }
+
+    [Fact]
+    public void ThreadTest_ShowsItsCaption()
+    {
+        string caption = null;
+        Run(Global.ThreadProc, box =>
+        {
+            caption = box.Text;
+            box.Close();
+        });
+        Assert.Equal("FILE OPEN THREAD TEST", caption);
+    }
 }
