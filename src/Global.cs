@@ -77,8 +77,8 @@ namespace Image_Converter
             if (chooser.ShowDialog() == DialogResult.OK)
             {
                 // Read a File
-                System.IO.StreamReader imgread = new System.IO.StreamReader(chooser.FileName);
-                Bitmap bmp = (Bitmap)(Bitmap.FromStream(imgread.BaseStream));
+                // GDI+ reads the stream for the bitmap's whole life, so it gets a copy in memory and the file is closed at once.
+                Bitmap bmp = (Bitmap)(Bitmap.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(chooser.FileName))));
                 TempBMP = bmp;
 
                 // FileName is the full path; OrgImg_FileNamePath is left unset here.
@@ -88,7 +88,6 @@ namespace Image_Converter
 
                 MessageBox.Show(OrgImg_FileName, "Load Image", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                imgread.Close();
                 form.Orig_Panel.BackgroundImage = (Image)bmp;
                 if (form.Orig_Panel.BackgroundImage != null)
                 {
@@ -97,6 +96,7 @@ namespace Image_Converter
                 }
 
             }// end of if ok
+            chooser.Dispose();
 
         }
 
