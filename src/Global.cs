@@ -78,7 +78,7 @@ namespace Image_Converter
             {
                 // Read a File
                 // GDI+ reads the stream for the bitmap's whole life, so it gets a copy in memory and the file is closed at once.
-                Bitmap bmp = (Bitmap)(Bitmap.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(chooser.FileName))));
+                Bitmap bmp = (Bitmap)Bitmap.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(chooser.FileName)));
                 TempBMP = bmp;
 
                 // FileName is the full path; OrgImg_FileNamePath is left unset here.
@@ -88,7 +88,7 @@ namespace Image_Converter
 
                 MessageBox.Show(OrgImg_FileName, "Load Image", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                form.Orig_Panel.BackgroundImage = (Image)bmp;
+                form.Orig_Panel.BackgroundImage = bmp;
                 if (form.Orig_Panel.BackgroundImage != null)
                 {
                     // Set to 1 only once a background image is in place.
